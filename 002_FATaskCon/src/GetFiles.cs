@@ -761,10 +761,10 @@ namespace FATaskCon
 
 
                 // インデックス作成
-                if (HTMLOut || Quota)
+                if (Index)
                 {
-                    // The index is rebuilt whenever an HTML or quota page may have been added, so
-                    // new pages become linked.
+                    // The index is rebuilt when /Index (or the index check box) asks for it, so
+                    // the reports in the output folder become linked.
                     UpdateIndex();
                 }
             }
@@ -1579,6 +1579,10 @@ namespace FATaskCon
         {
             // Success means the owner and every rule could be read and translated to account
             // names. Any exception, including an unmappable SID, is logged and yields false.
+            // プラットフォームが NT 系 OS でない場合は読むべきセキュリティ情報がないので拒否しない
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return true;
+
             try
             {
                 // 指定したファイルのセキュリティ情報を取得
@@ -1662,7 +1666,9 @@ namespace FATaskCon
                 }
 
                 //作成対象フォルダの作成
-                string CheckDir = Path.GetDirectoryName(FromPath).Replace(TargetDir, "");
+                // TargetDir may be written with backslashes where the separator is "/" (Mono), so
+                // it is put in the listed paths' form before it is cut off.
+                string CheckDir = Path.GetDirectoryName(FromPath).Replace(TargetDir.Replace('\\', Path.DirectorySeparatorChar), "");
                 var CheckFile = Path.GetFileName(FromPath);
 
                 string[] Folders = CheckDir.Split(System.IO.Path.DirectorySeparatorChar);
