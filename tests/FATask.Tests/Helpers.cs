@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -30,6 +31,12 @@ namespace FATask.Tests
 
         public static string Win(string path) => path.Replace('/', '\\');
 
+        /// <summary>FATaskCon's folder arguments for this folder, the rest appended.</summary>
+        public string Args(string more) =>
+            "/TargetDir:\"" + Win(In) + "\" /OutputDir:\"" + Win(Out) + "\" /MoveDir:\"" + Win(Move) + "\" " + more;
+
+        public string Events => Path.Combine(Root, "events");
+
         public string File(string relative, string text = "x")
         {
             string path = Path.Combine(In, relative);
@@ -49,6 +56,41 @@ namespace FATask.Tests
         public void Dispose()
         {
             try { Directory.Delete(Root, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// Sets FATask's registry settings, first to the defaults FormEnv seeds, and puts the old
+    /// values back at the end.
+    /// </summary>
+    public sealed class RegistryValues : IDisposable
+    {
+        private readonly FATaskCon.WinRegistry reg = new FATaskCon.WinRegistry();
+        private readonly Dictionary<string, string> saved = new Dictionary<string, string>();
+
+        public RegistryValues()
+        {
+            Set("Sep_Type", "Comma").Set("Ext", "CSV").Set("HTML_Ext", "HTM").Set("Log", "0").Set("SystemHidden", "0").Set("Folder", "0");
+            foreach (string ext in new[] { "HTM", "HTML", "CSV", "TSV", "TXT" })
+                Set("Index_" + ext, "1");
+        }
+
+        public RegistryValues Set(string name, string value)
+        {
+            if (!saved.ContainsKey(name)) saved[name] = reg.GetRegistry(name);
+            reg.SetRegistry(name, value);
+            return this;
+        }
+
+        public string Get(string name) => reg.GetRegistry(name);
+
+        public void Dispose()
+        {
+            foreach (var kv in saved)
+            {
+                if (kv.Value == null) reg.DeleteRegistry(kv.Key);
+                else reg.SetRegistry(kv.Key, kv.Value);
+            }
         }
     }
 
