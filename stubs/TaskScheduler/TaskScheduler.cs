@@ -310,13 +310,13 @@ namespace TaskScheduler
             for (int i = 0; i < Triggers.Count; i++)
                 sb.AppendLine("Trigger=" + Triggers[i].ToLine());
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+            File.WriteAllText(path, sb.ToString());
         }
 
         internal static Task Load(string path)
         {
             var task = new Task(path);
-            foreach (string line in File.ReadAllLines(path, Encoding.UTF8))
+            foreach (string line in File.ReadAllLines(path))
             {
                 int eq = line.IndexOf('=');
                 if (eq < 0) continue;
