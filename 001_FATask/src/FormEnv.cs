@@ -57,16 +57,16 @@ namespace FATask
 			{
 				// Missing keys are written as soon as the dialog is constructed, so defaults reach
 				// the registry even if the user then cancels.
-				reginfo.SetRegistry("Sep_Type", CV.SEP_TYPE.COMMA.ToString());
+				reginfo.SetRegistry("Sep_Type", CV.SEP_TYPE.Comma.ToString());
 			}
 			// A stored value that is neither enum name leaves the designer default (comma)
 			// selected, and nothing is written back until the user saves.
-			if (reginfo.GetRegistry("Sep_Type") == CV.SEP_TYPE.COMMA.ToString())
+			if (reginfo.GetRegistry("Sep_Type") == CV.SEP_TYPE.Comma.ToString())
 			{
 				radioButtonComma.Checked = true;
 				radioButtonTab.Checked = false;
 			}
-			else if (reginfo.GetRegistry("Sep_Type") == CV.SEP_TYPE.TAB.ToString())
+			else if (reginfo.GetRegistry("Sep_Type") == CV.SEP_TYPE.Tab.ToString())
 			{
 				radioButtonComma.Checked = false;
 				radioButtonTab.Checked = true;
@@ -626,11 +626,11 @@ namespace FATask
 				//区切り文字
 				if (radioButtonComma.Checked == true)
 				{
-					reginfo.SetRegistry("Sep_Type", CV.SEP_TYPE.COMMA.ToString());
+					reginfo.SetRegistry("Sep_Type", CV.SEP_TYPE.Comma.ToString());
 				}
 				if (radioButtonTab.Checked == true)
 				{
-					reginfo.SetRegistry("Sep_Type", CV.SEP_TYPE.TAB.ToString());
+					reginfo.SetRegistry("Sep_Type", CV.SEP_TYPE.Tab.ToString());
 				}
 
 				//テキストファイル拡張子

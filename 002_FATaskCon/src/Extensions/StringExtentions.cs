@@ -10,7 +10,7 @@ namespace FATaskCon.Extensions
         /// Splits the string into pieces of count characters, and the last piece may be shorter.
         /// For example, "abcdefg" with 3 gives "abc", "def", "g".
         /// </summary>
-        public static string[] SubstringAtCount(string self, int count)
+        public static string[] SubstringAtCount(this string self, int count)
         {
             var list = new List<string>();
             // An empty string gives an empty array. A count of zero or less leads to a division by
