@@ -215,10 +215,13 @@ namespace FATask
                 InitializeComponent();
 
                 //タスク名、トリガーのサイズの変更
+                // The sizes are in design units (a 6x12 font): where the default font is larger
+                // (Mono), InitializeComponent has scaled the controls up, and these sizes follow.
+                System.Drawing.SizeF scale = new System.Drawing.SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 12F);
                 this.labelTaskName.Text = "タスク名";
-                this.Width = 380;
-                this.Height = 706;
-                tabControl1.Size = new System.Drawing.Size(350, 559);
+                this.Width = (int)(380 * scale.Width);
+                this.Height = (int)(706 * scale.Height);
+                tabControl1.Size = new System.Drawing.Size((int)(350 * scale.Width), (int)(559 * scale.Height));
 
                 //ドロップダウンリストのサイズの調整
                 comboBoxTrigger.Visible = true;
@@ -477,7 +480,10 @@ namespace FATask
                 {
                     comboBoxTrigger.Items.RemoveAt(comboBoxTrigger.Items.IndexOf("-未設定-"));
                 }
-                comboBoxTrigger.Items.Add((comboBoxTrigger.SelectedIndex + 1) + ":" + Trigger.ToString());
+                // Removing the selected placeholder leaves no entry selected on Mono, so the label
+                // is numbered from the count and the new entry is selected.
+                comboBoxTrigger.Items.Add((comboBoxTrigger.Items.Count + 1) + ":" + Trigger.ToString());
+                comboBoxTrigger.SelectedIndex = comboBoxTrigger.Items.Count - 1;
             }
             catch (System.Exception ex)
             {
@@ -1141,8 +1147,10 @@ namespace FATask
             if (Trigger != null)
             {
                 // Selecting a list entry loads that trigger into the controls. Loads started by
-                // code while TriggerEnable is false are skipped.
-                if (TriggerEnable == true)
+                // code while TriggerEnable is false are skipped. Mono also raises this event with
+                // no entry selected (-1) when the selected entry is removed or the list cleared;
+                // there is no trigger to load then.
+                if (TriggerEnable == true && comboBoxTrigger.SelectedIndex != -1)
                 {
                     SetFromTriggerToForm(comboBoxTrigger.SelectedIndex);
                 }
@@ -2750,6 +2758,7 @@ namespace FATask
                 filesRC.LastAccess = checkBoxLastAccess.Checked;
                 filesRC.FileSize = checkBoxFileSize.Checked;
                 filesRC.AccessCTL = checkBoxAccessCTL.Checked;
+                filesRC.Owner = checkBoxOwner.Checked;
                 filesRC.Index = checkBoxIndex.Checked;
                 filesRC.OutputDir = textBoxOutputDir.Text;
 
