@@ -100,6 +100,7 @@ namespace FATask.Tests
             d.File("new.txt", "new");
             FormSet form = Open();
             Assert.Equal("FATask", Get<TextBox>(form, "textBoxTaskName").Text);
+            Assert.InRange(Get<Button>(form, "buttonApply").Bottom, 0, form.ClientSize.Height);
             Fill(form);
             Get<CheckBox>(form, "checkBoxLastWriteMove").Checked = true;
             Get<DateTimePicker>(form, "dateTimePickerLastWrite").Value = new DateTime(2020, 1, 1);
