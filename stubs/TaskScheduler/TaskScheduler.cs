@@ -141,7 +141,7 @@ namespace TaskScheduler
             short h = (short)time.Hours, m = (short)time.Minutes;
             Dictionary<string, string> v = part.Skip(3).Select(p => p.Split('=')).ToDictionary(p => p[0], p => p[1]);
             Trigger trigger;
-            switch ((TriggerType)Enum.Parse(typeof(TriggerType), part[0]))
+            switch (Parse<TriggerType>(part[0]))
             {
                 case TriggerType.RunOnTime:
                     trigger = new RunOnceTrigger(DateTime.Today + time);

@@ -131,7 +131,7 @@ namespace FATask.Tests
             // The saved command, run as Task Scheduler runs it.
             using (new RegistryValues())
                 Con.Run(task.Parameters);
-            Assert.Equal(new[] { "\"" + old + "\"" }, File.ReadAllLines(Directory.GetFiles(d.Out, "*.csv").Single()).Select(l => l.Split(',')[0]));
+            Assert.Equal(new[] { "\"" + old + "\"" }, d.Report(".csv").Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split(',')[0]));
             Assert.True(File.Exists(Path.Combine(d.Out, "index.htm")));
             Assert.Empty(dialogs.Seen);
         }
@@ -238,7 +238,7 @@ namespace FATask.Tests
                 Click(form, "buttonExecute_Click");
 
             Assert.Equal("終了しました。", Get<Label>(form, "labelProgress").Text);
-            Assert.StartsWith("\"" + a + "\",", File.ReadAllText(Directory.GetFiles(d.Out, "*.csv").Single()));
+            Assert.StartsWith("\"" + a + "\",", d.Report(".csv"));
             Assert.Contains("<td>" + a + "</td>", File.ReadAllText(Directory.GetFiles(d.Out, "*.htm").Single(f => !f.EndsWith("index.htm"))));
             Assert.Empty(dialogs.Seen);
         }
