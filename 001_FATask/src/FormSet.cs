@@ -574,6 +574,15 @@ namespace FATask
                         {
                             checkBoxSaturday.Checked = true;
                         }
+                        // The days not saved are cleared only now, after the saved ones are
+                        // ticked, so the boxes are never all clear on the way.
+                        checkBoxSunday.Checked = DOW.ToString().IndexOf(TaskScheduler.DaysOfTheWeek.Sunday.ToString()) != -1;
+                        checkBoxMonday.Checked = DOW.ToString().IndexOf(TaskScheduler.DaysOfTheWeek.Monday.ToString()) != -1;
+                        checkBoxTuesday.Checked = DOW.ToString().IndexOf(TaskScheduler.DaysOfTheWeek.Tuesday.ToString()) != -1;
+                        checkBoxWednesday.Checked = DOW.ToString().IndexOf(TaskScheduler.DaysOfTheWeek.Wednesday.ToString()) != -1;
+                        checkBoxThursday.Checked = DOW.ToString().IndexOf(TaskScheduler.DaysOfTheWeek.Thursday.ToString()) != -1;
+                        checkBoxFriday.Checked = DOW.ToString().IndexOf(TaskScheduler.DaysOfTheWeek.Friday.ToString()) != -1;
+                        checkBoxSaturday.Checked = DOW.ToString().IndexOf(TaskScheduler.DaysOfTheWeek.Saturday.ToString()) != -1;
                         numericUpDownWeekly.Value = Convert.ToDecimal(Trigger.Data.weekly.WeeksInterval);
                         break;
                     case TriggerType.MonthlyDate:
@@ -1428,7 +1437,8 @@ namespace FATask
         }
         private void ChangeDayOfTheWeek()
         {
-            if (Task == null)
+            // While a trigger is being loaded (TriggerEnable is false), nothing is written back.
+            if (Task == null || TriggerEnable == false)
             {
                 return;
             }

@@ -144,6 +144,7 @@ namespace FATask.Tests
             Get<ComboBox>(form, "comboBoxMethod").SelectedIndex = 2;
             foreach (string day in new[] { "Sunday", "Tuesday", "Wednesday", "Thursday", "Saturday" })
                 Get<CheckBox>(form, "checkBox" + day).Checked = false;
+            Get<NumericUpDown>(form, "numericUpDownWeekly").Value = 2;
             Click(form, "btnMinutesTo00_Click");
             Click(form, "btnCreateTrigger_Click");
             Get<ComboBox>(form, "comboBoxMethod").SelectedIndex = 3;
@@ -171,6 +172,7 @@ namespace FATask.Tests
             Assert.Equal(TriggerType.Weekly, weekly.Type);
             Assert.Equal((short)(DaysOfTheWeek.Monday | DaysOfTheWeek.Friday), weekly.Data.weekly.DaysOfTheWeek);
             Assert.Equal(0, weekly.StartTime.Minutes);
+            Assert.Equal(2, weekly.Data.weekly.WeeksInterval);
             Assert.Equal(TriggerType.MonthlyDate, monthly.Type);
             Assert.Equal(1u << 14, monthly.Data.monthlyDate.Days);
             Assert.Equal((short)(MonthsOfTheYear.March | MonthsOfTheYear.October), monthly.Data.monthlyDate.Months);
@@ -178,10 +180,19 @@ namespace FATask.Tests
             FormSet opened = Open("FATask");
             Assert.Equal(new[] { "1:" + weekly, "2:" + monthly }, TriggerItems(opened));
             Assert.Equal(2, Get<ComboBox>(opened, "comboBoxMethod").SelectedIndex);
+            // Only the saved days are ticked, and loading them wrote nothing back into the trigger.
+            string[] days = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
+            Assert.Equal(new[] { "Monday", "Friday" }, days.Where(day => Get<CheckBox>(opened, "checkBox" + day).Checked));
+            Assert.Equal(weekly.ToString(), opened.Task.Triggers[0].ToString());
             Get<ComboBox>(opened, "comboBoxTrigger").SelectedIndex = 1;
             Assert.Equal(3, Get<ComboBox>(opened, "comboBoxMethod").SelectedIndex);
             Assert.Equal(15, Get<NumericUpDown>(opened, "numericUpDownMonthly").Value);
             Assert.Equal(MonthsOfTheYear.March | MonthsOfTheYear.October, opened.MOY);
+
+            Get<ComboBox>(opened, "comboBoxTrigger").SelectedIndex = 0;
+            Get<CheckBox>(opened, "checkBoxFriday").Checked = false;
+            Click(opened, "buttonSet_Click");
+            Assert.Equal((short)DaysOfTheWeek.Monday, new ScheduledTasks().OpenTask("FATask").Triggers[0].Data.weekly.DaysOfTheWeek);
             Assert.Empty(dialogs.Seen);
         }
 
