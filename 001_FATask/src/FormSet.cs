@@ -3103,7 +3103,7 @@ namespace FATask
                 files.OutputDir = OutputDir;
                 files.TargetDir = TargetDir;
 
-                files.DeleteNullDir(TargetDir);
+                files.DeleteNullDir(files.TargetDir);
                 labelProgress.Text = "終了しました。";
             }
             catch (System.Exception ex)

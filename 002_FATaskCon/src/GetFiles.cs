@@ -103,7 +103,9 @@ namespace FATaskCon
                     {
                         value = value.Substring(0, value.Length - 1);
                     }
-                    _TargetDir = value;
+                    // Held in the listed paths' form: a backslash becomes the platform's
+                    // separator ("/" on Mono; on Windows nothing changes).
+                    _TargetDir = value.Replace('\\', Path.DirectorySeparatorChar);
                 }
                 else
                 {
@@ -123,9 +125,10 @@ namespace FATaskCon
             {
                 if (value != "")
                 {
-                    // This strips quotes the same way TargetDir does. The stored value is compared
-                    // by exact string elsewhere, so a trailing backslash or a different letter
-                    // case makes it a different folder.
+                    // This strips quotes and puts the separators in the listed paths' form the
+                    // same way TargetDir does. The stored value is compared by exact string
+                    // elsewhere, so a trailing backslash or a different letter case makes it a
+                    // different folder.
                     if (value.Substring(0, 1) == @"""")
                     {
                         value = value.Substring(1);
@@ -134,7 +137,7 @@ namespace FATaskCon
                     {
                         value = value.Substring(0, value.Length - 1);
                     }
-                    _OutputDir = value;
+                    _OutputDir = value.Replace('\\', Path.DirectorySeparatorChar);
                 }
                 else
                 {
@@ -1666,9 +1669,7 @@ namespace FATaskCon
                 }
 
                 //作成対象フォルダの作成
-                // TargetDir may be written with backslashes where the separator is "/" (Mono), so
-                // it is put in the listed paths' form before it is cut off.
-                string CheckDir = Path.GetDirectoryName(FromPath).Replace(TargetDir.Replace('\\', Path.DirectorySeparatorChar), "");
+                string CheckDir = Path.GetDirectoryName(FromPath).Replace(TargetDir, "");
                 var CheckFile = Path.GetFileName(FromPath);
 
                 string[] Folders = CheckDir.Split(System.IO.Path.DirectorySeparatorChar);

@@ -141,6 +141,27 @@ namespace FATask.Tests
         }
 
         [Fact]
+        public void AnOutputFolderInsideTheTargetIsNeitherListedNorDeleted()
+        {
+            using (new RegistryValues())
+            using (var d = new TempDirs())
+            {
+                string a = d.File("a.txt");
+                string old = d.File(Path.Combine("out", "old-report.csv"));
+                string args = "/TargetDir:\"" + TempDirs.Win(d.In) + "\" /OutputDir:\"" + TempDirs.Win(Path.GetDirectoryName(old)) + "\" /TextOut:True /OutParam:FS /Index:false /Quota:false";
+
+                Con.Run("/Method:0 " + args);
+                string report = Directory.GetFiles(Path.GetDirectoryName(old), "2*.csv").Single();
+                Assert.Equal(new[] { "\"" + a + "\",\"1\"" }, Lines(File.ReadAllText(report)));
+
+                Con.Run("/Method:2 /LWDate2:0 /LWDateComp:newer " + args);
+                Assert.False(File.Exists(a));
+                Assert.True(File.Exists(old));
+                Assert.True(File.Exists(report));
+            }
+        }
+
+        [Fact]
         public void RegistrySettingsChooseSeparatorExtensionLogFoldersAndHiddenFiles()
         {
             using (new RegistryValues().Set("Sep_Type", "Tab").Set("Ext", "TSV").Set("Log", "1").Set("Folder", "1").Set("SystemHidden", "0"))

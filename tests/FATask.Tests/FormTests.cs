@@ -281,8 +281,8 @@ namespace FATask.Tests
             Directory.CreateDirectory(Path.Combine(d.In, "empty", "inner"));
             d.File(Path.Combine("full", "x.txt"));
             FormSet form = Open();
-            Get<TextBox>(form, "textBoxTargetDir").Text = d.In;
-            Get<TextBox>(form, "textBoxOutputDir").Text = output;
+            Get<TextBox>(form, "textBoxTargetDir").Text = TempDirs.Win(d.In);
+            Get<TextBox>(form, "textBoxOutputDir").Text = TempDirs.Win(output);
 
             using (new RegistryValues())
                 Click(form, "buttonDeleteNullDir_Click");
