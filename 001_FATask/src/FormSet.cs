@@ -973,6 +973,7 @@ namespace FATask
                 // The width has no allowance for a scrollbar, because the added width is zero.
                 comboBoxTrigger.DropDownWidth = maxWidth + vertScrollBarWidth;
 
+                g.Dispose();
                 g = null;
             }
             catch (System.Exception ex)
@@ -1437,8 +1438,9 @@ namespace FATask
         }
         private void ChangeDayOfTheWeek()
         {
-            // While a trigger is being loaded (TriggerEnable is false), nothing is written back.
-            if (Task == null || TriggerEnable == false)
+            // While a trigger is being loaded (TriggerEnable is false), or while the method is not
+            // weekly, nothing is written back.
+            if (Task == null || TriggerEnable == false || comboBoxMethod.SelectedIndex != 2)
             {
                 return;
             }
@@ -2636,12 +2638,12 @@ namespace FATask
                     }
                     else
                     {
-                        dlg.SelectedPath = System.Environment.SpecialFolder.Desktop.ToString();
+                        dlg.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                     }
                 }
                 else
                 {
-                    dlg.SelectedPath = System.Environment.SpecialFolder.Desktop.ToString();
+                    dlg.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                 }
                 dlg.ShowNewFolderButton = true;
                 if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -2675,18 +2677,18 @@ namespace FATask
                     }
                     else
                     {
-                        dlg.SelectedPath = System.Environment.SpecialFolder.Desktop.ToString();
+                        dlg.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                     }
                 }
                 else
                 {
-                    dlg.SelectedPath = System.Environment.SpecialFolder.Desktop.ToString();
+                    dlg.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                 }
                 dlg.ShowNewFolderButton = true;
                 if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     textBoxOutputDir.Text = dlg.SelectedPath;
-                    TargetDir = textBoxOutputDir.Text;
+                    OutputDir = textBoxOutputDir.Text;
                 }
                 else
                 {
@@ -2706,7 +2708,7 @@ namespace FATask
 
                 dlg.Description = "フォルダを指定してください。";
                 dlg.RootFolder = System.Environment.SpecialFolder.Desktop;
-                if (textBoxOutputDir.Text != "")
+                if (textBoxMoveDir.Text != "")
                 {
                     if (System.IO.Directory.Exists(textBoxMoveDir.Text) == true)
                     {
@@ -2714,12 +2716,12 @@ namespace FATask
                     }
                     else
                     {
-                        dlg.SelectedPath = System.Environment.SpecialFolder.Desktop.ToString();
+                        dlg.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                     }
                 }
                 else
                 {
-                    dlg.SelectedPath = System.Environment.SpecialFolder.Desktop.ToString();
+                    dlg.SelectedPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
                 }
                 dlg.ShowNewFolderButton = true;
                 if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -2749,7 +2751,7 @@ namespace FATask
                 }
 
                 // The buttons are disabled while Execute runs on the UI thread, and they are
-                // turned back on only if it returns without throwing.
+                // turned back on when it returns or throws.
                 labelProgress.Text = "実行中です......";
                 buttonExecute.Enabled = false;
                 buttonSet.Enabled = false;
@@ -2903,6 +2905,10 @@ namespace FATask
             catch (System.Exception ex)
             {
                 MsgBox.Show(this, ex.Message);
+                buttonExecute.Enabled = true;
+                buttonSet.Enabled = true;
+                buttonCancel.Enabled = true;
+                buttonApply.Enabled = true;
             }
         }
         /// <summary>

@@ -252,6 +252,13 @@ namespace FATask.Tests
             Assert.StartsWith("\"" + a + "\",", d.Report(".csv"));
             Assert.Contains("<td>" + a + "</td>", File.ReadAllText(Directory.GetFiles(d.Out, "*.htm").Single(f => !f.EndsWith("index.htm"))));
             Assert.Empty(dialogs.Seen);
+
+            // A run that fails (所有者 reads Windows file security) shows its error and gives the buttons back.
+            Get<CheckBox>(form, "checkBoxOwner").Checked = true;
+            using (new RegistryValues())
+                Click(form, "buttonExecute_Click");
+            Assert.Single(dialogs.Seen);
+            Assert.All(new[] { "buttonExecute", "buttonSet", "buttonCancel", "buttonApply" }, b => Assert.True(Get<Button>(form, b).Enabled, b));
         }
 
         [Fact]
