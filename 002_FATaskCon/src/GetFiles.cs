@@ -251,13 +251,13 @@ namespace FATaskCon
             get { return _HTMLFileName; }
             set
             {
-                // This checks OutputDir plus the bare name, with no HTML_Ext, and deletes that
-                // file. OutputDir must be set first for this to act inside the output folder.
-                if (File.Exists(OutputDir + @"\" + value))
+                // This checks OutputDir plus the name and HTML_Ext, and deletes that file.
+                // OutputDir must be set first for this to act inside the output folder.
+                if (File.Exists(OutputDir + @"\" + value + HTML_Ext))
                 {
                     try
                     {
-                        File.Delete(OutputDir + @"\" + value);
+                        File.Delete(OutputDir + @"\" + value + HTML_Ext);
                     }
                     catch (Exception e)
                     {
@@ -1007,9 +1007,10 @@ namespace FATaskCon
             }
 
             // フォルダ情報処理
-            try
+            foreach (DirectoryInfo dir in DirInfos)
             {
-                foreach (DirectoryInfo dir in DirInfos)
+                // A folder that fails is logged and skipped; the folders after it go on.
+                try
                 {
                     if (!Directory.Exists(dir.FullName))
                     {
@@ -1040,7 +1041,7 @@ namespace FATaskCon
                             // Text追加
                             if (TextOut)
                             {
-                                Text = TopSep + "\"" + dir.FullName + "\"";
+                                Text = TopSep + dir.FullName;
                                 if (Creation)
                                 {
                                     Text = Text + Sep + dir.CreationTime.ToString();
@@ -1093,7 +1094,7 @@ namespace FATaskCon
                                 IdentityReference IdRef = DirSec.GetOwner(typeof(NTAccount));
                                 if (TextOut)
                                 {
-                                    Text = Text + Sep + "\"" + IdRef.ToString() + "\"";
+                                    Text = Text + Sep + IdRef.ToString();
                                 }
                                 if (HTMLOut)
                                 {
@@ -1134,7 +1135,7 @@ namespace FATaskCon
                                 }
                                 if (TextOut)
                                 {
-                                    Text = Text + Sep + "\"" + PText + "\"";
+                                    Text = Text + Sep + PText;
                                 }
                                 if (HTMLOut)
                                 {
@@ -1174,12 +1175,19 @@ namespace FATaskCon
                         }
                     }
                 }
-            }
-            catch (UnauthorizedAccessException e)
-            {
-                if (Log)
+                catch (UnauthorizedAccessException e)
                 {
-                    WriteLog(e.Message);
+                    if (Log)
+                    {
+                        WriteLog(e.Message);
+                    }
+                }
+                catch (IdentityNotMappedException e)
+                {
+                    if (Log)
+                    {
+                        WriteLog("フォルダ" + dir.FullName + e.Message);
+                    }
                 }
             }
         }
@@ -1865,7 +1873,7 @@ namespace FATaskCon
                 // Each call opens, appends one line and closes, so lines are kept even if the run
                 // stops midway. Characters outside Shift_JIS are replaced by the encoder's
                 // fallback.
-                StreamWriter sw = new StreamWriter(FullTextFileName, true, Encoding.GetEncoding("Shift_JIS"));
+                using StreamWriter sw = new StreamWriter(FullTextFileName, true, Encoding.GetEncoding("Shift_JIS"));
                 sw.WriteLine(s);
                 sw.Close();
             }
@@ -1885,7 +1893,7 @@ namespace FATaskCon
             {
                 // The HTML page is appended to line by line, so the header, rows and footer must
                 // be written in that order.
-                StreamWriter sw = new StreamWriter(FullHTMLFileName, true, Encoding.GetEncoding("Shift_JIS"));
+                using StreamWriter sw = new StreamWriter(FullHTMLFileName, true, Encoding.GetEncoding("Shift_JIS"));
                 sw.WriteLine(s);
                 sw.Close();
             }
@@ -1908,7 +1916,7 @@ namespace FATaskCon
                 {
                     File.Delete(FullIndexFileName);
                 }
-                StreamWriter sw = new StreamWriter(FullIndexFileName, true, Encoding.GetEncoding("Shift_JIS"));
+                using StreamWriter sw = new StreamWriter(FullIndexFileName, true, Encoding.GetEncoding("Shift_JIS"));
                 sw.WriteLine(s);
                 sw.Close();
             }
@@ -1931,7 +1939,7 @@ namespace FATaskCon
                 {
                     File.Delete(FullQuotaFileName);
                 }
-                StreamWriter sw = new StreamWriter(FullQuotaFileName, true, Encoding.GetEncoding("Shift_JIS"));
+                using StreamWriter sw = new StreamWriter(FullQuotaFileName, true, Encoding.GetEncoding("Shift_JIS"));
                 sw.WriteLine(s);
                 sw.Close();
             }
@@ -1953,7 +1961,7 @@ namespace FATaskCon
             {
                 // The log is appended per message. Failures to write it are rethrown and stop the
                 // operation that logged.
-                StreamWriter sw = new StreamWriter(FullLogFileName, true, Encoding.GetEncoding("Shift_JIS"));
+                using StreamWriter sw = new StreamWriter(FullLogFileName, true, Encoding.GetEncoding("Shift_JIS"));
                 sw.WriteLine(s);
                 sw.Close();
             }

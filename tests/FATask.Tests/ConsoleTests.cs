@@ -173,7 +173,7 @@ namespace FATask.Tests
                 Con.Run(d.Args("/TextOut:True /OutParam:FS /Index:false /Quota:false"));
 
                 string[] rows = Lines(d.Report(".tsv"));
-                Assert.Equal(new[] { "\"" + Path.Combine(d.In, "sub") + "\"\t", a + "\t3" }, rows);
+                Assert.Equal(new[] { Path.Combine(d.In, "sub") + "\t", a + "\t3" }, rows);
                 Assert.Empty(Directory.GetFiles(d.Out, "*.csv"));
                 string log = d.Report(".log");
                 Assert.Contains("ファイル" + hidden + "は隠しファイルのため対象外です。", log);
