@@ -48,7 +48,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> objects;
 
@@ -61,9 +61,14 @@ namespace System.Management
         {
             return objects.GetEnumerator();
         }
+
+        /// <summary>Holds nothing to release: the instances are read whole from the file.</summary>
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly ObjectQuery query;
 
@@ -90,6 +95,10 @@ namespace System.Management
                 }
             }
             return new ManagementObjectCollection(found);
+        }
+
+        public void Dispose()
+        {
         }
     }
 }

@@ -207,15 +207,18 @@ namespace FATask.Tests
                 string wmi = Path.Combine(d.Root, "wmi");
                 Directory.CreateDirectory(wmi);
                 File.WriteAllText(Path.Combine(wmi, "Win32_QuotaSetting.txt"), "VolumePath=/mnt/other\tState=0\nVolumePath=/\tState=2\n");
+                const string root = "QuotaVolume=Win32_LogicalDisk.DeviceID=\"/\"\t";
                 File.WriteAllText(Path.Combine(wmi, "Win32_DiskQuota.txt"),
-                    "Status=0\tUser=Win32_Account.Domain=\"HOST\",Name=\"alice\"\tDiskSpaceUsed=1536\tLimit=18446744073709551615\tWarningLimit=0\n\n" +
-                    "Status=2\tUser=Win32_Account.Domain=\"HOST\",Name=\"bob\"\tDiskSpaceUsed=3221225472\tLimit=2147483648\tWarningLimit=1073741824\n");
+                    root + "Status=0\tUser=Win32_Account.Domain=\"HOST\",Name=\"alice\"\tDiskSpaceUsed=1536\tLimit=18446744073709551615\tWarningLimit=0\n\n" +
+                    "QuotaVolume=Win32_LogicalDisk.DeviceID=\"/mnt/other\"\tStatus=0\tUser=Win32_Account.Domain=\"HOST\",Name=\"carol\"\tDiskSpaceUsed=1\tLimit=0\tWarningLimit=0\n" +
+                    root + "Status=2\tUser=Win32_Account.Domain=\"HOST\",Name=\"bob\"\tDiskSpaceUsed=3221225472\tLimit=2147483648\tWarningLimit=1073741824\n");
 
                 Con.Run(d.Args("/TextOut:False /Index:false /Quota:true"), null, wmi);
 
                 string page = d.Report(".htm");
                 Assert.Contains("<td align=\"center\">OK</td><td align=\"center\">HOST\\alice</td><td align=\"right\">1.5KB</td><td align=\"right\">無制限</td><td align=\"right\">無制限</td>", page);
                 Assert.Contains("<td align=\"center\">Exceeded</td><td align=\"center\">HOST\\bob</td><td align=\"right\">3GB</td><td align=\"right\">2GB</td><td align=\"right\">1GB</td>", page);
+                Assert.DoesNotContain("carol", page);
                 Assert.StartsWith("q", Path.GetFileName(Directory.GetFiles(d.Out).Single()));
             }
         }

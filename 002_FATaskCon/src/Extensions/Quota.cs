@@ -45,9 +45,9 @@ namespace FATaskCon.Extensions
                 "\\\\.\\ROOT\\cimv2");
                 var query = new ObjectQuery(
                   "SELECT * FROM Win32_DiskQuota");
-                var search = new ManagementObjectSearcher(
+                using var search = new ManagementObjectSearcher(
                                   scope, query);
-                var col = search.Get();
+                using var col = search.Get();
 
                 ret = "<html>\r\n";
                 ret += "<head>\r\n";
@@ -68,7 +68,12 @@ namespace FATaskCon.Extensions
                
                 foreach (ManagementObject item in col)
                 {
-                    
+                    // Only the entries of the volume checked above are listed; QuotaVolume refers
+                    // to its disk, for example Win32_LogicalDisk.DeviceID="C:" for C:\.
+                    if (this.GetVolume(item["QuotaVolume"].ToString()) != this.VolumePath.TrimEnd('\\'))
+                    {
+                        continue;
+                    }
                     ret += "<tr>" + "\r\n";
                     // Each property is converted with ToString(). A null WMI value throws here and
                     // stops the whole report.
@@ -96,9 +101,9 @@ namespace FATaskCon.Extensions
 
         private string GetVolume(string s)
         {
-            // This expects a reference like Win32_LogicalDisk.DeviceID="C:" and keeps the two
-            // characters after the quote, for example "C:".
-            s = s.Substring("Win32_LogicalDisk.DeviceID=\"".Length, 2);
+            // This expects a reference like Win32_LogicalDisk.DeviceID="C:" and keeps what stands
+            // between the quotes, for example "C:".
+            s = s.Substring("Win32_LogicalDisk.DeviceID=\"".Length).TrimEnd('"');
             return s;
 
         }
@@ -204,9 +209,9 @@ namespace FATaskCon.Extensions
                 "\\\\.\\ROOT\\cimv2");
                 var query = new ObjectQuery(
                   "Select * from Win32_QuotaSetting");
-                var search = new ManagementObjectSearcher(
+                using var search = new ManagementObjectSearcher(
                                   scope, query);
-                var col = search.Get();
+                using var col = search.Get();
 
 
                 foreach (ManagementObject item in col)
