@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 namespace FATaskCon
 {
     /// <summary>
-    /// Reads the option string into a GetFiles setup, runs it, then adjusts the process token.
+    /// Reads the option string into a GetFiles setup, adjusts the process token, then runs it.
     /// Every failure is logged and swallowed.
     /// </summary>
     class FATaskConsole
@@ -88,6 +88,9 @@ namespace FATaskCon
             public Int32 Attributes;
         }
 
+        [DllImport("kernel32.dll", SetLastError = true)]
+        static extern bool CloseHandle(IntPtr hObject);
+
         [DllImport("advapi32.dll", SetLastError = true)]
         static extern bool AdjustTokenPrivileges(IntPtr TokenHandle, bool DisableAllPrivileges,
                                     ref TOKEN_PRIVILEGES NewState,
@@ -108,7 +111,7 @@ namespace FATaskCon
                     EventLog.CreateEventSource(seData);
                 }
 
-                EventLog evlog = new EventLog(log, cpt, src);
+                using EventLog evlog = new EventLog(log, cpt, src);
 
                 GetFiles getfiles = new GetFiles();
 
@@ -116,11 +119,11 @@ namespace FATaskCon
                 // only the parsed settings reach Execute.
                 getfiles = AnalyzeParam(_Param);
 
-                getfiles.Execute();
-
-                // The token is adjusted after the file work is done, so the privilege is not held
-                // while GetFiles runs.
+                // The token is adjusted before the file work, so the privilege is held while
+                // GetFiles runs.
                 AdjustToken();
+
+                getfiles.Execute();
 
                 evlog.WriteEntry("FATaskCon.exe 0002:実行しました。", EventLogEntryType.Information, 20001);
             }
@@ -131,8 +134,8 @@ namespace FATaskCon
                     EventSourceCreationData seData = new EventSourceCreationData(src, log);
                     EventLog.CreateEventSource(seData);
                 }
-                EventLog evlog = new EventLog(log, cpt, src);
-                evlog.WriteEntry("FATaskCon.exe 0002:" + e.Message, EventLogEntryType.Information, 20001);
+                using EventLog evlog = new EventLog(log, cpt, src);
+                evlog.WriteEntry("FATaskCon.exe 0002:" + e.Message, EventLogEntryType.Error, 20001);
                 return;
             }
 
@@ -212,6 +215,7 @@ namespace FATaskCon
                             break;
                         case "Sep":
                             string sep = param[1];
+                            GF.Sep_Type = (CV.SEP_TYPE)Enum.Parse(typeof(CV.SEP_TYPE), sep);
                             break;
                         case "HTML_Ext":
                             GF.HTML_Ext = param[1];
@@ -561,6 +565,8 @@ namespace FATaskCon
                  IntPtr.Zero,
                  IntPtr.Zero
                  );
+
+            CloseHandle(htok);
         }
 
 

@@ -72,7 +72,7 @@ namespace FATaskCon
                     EventLog.CreateEventSource(seData);
                 }
 
-                EventLog evlog = new EventLog(log, cpt, src);
+                using EventLog evlog = new EventLog(log, cpt, src);
                 evlog.WriteEntry("FATaskCon.exe 0001:実行するタスクパラメータ　" + param, EventLogEntryType.Information, 20001);
 
                 //何らかのタスクを実行
@@ -89,10 +89,10 @@ namespace FATaskCon
                     EventLog.CreateEventSource(seData);
                 }
 
-                EventLog evlog = new EventLog(log, cpt, src);
-                // Errors are written with the Information type and the same event ID 20001 as
-                // normal runs, so the message text is the only thing that tells them apart.
-                evlog.WriteEntry("FATaskCon.exe 0001:" + e.Message, EventLogEntryType.Information, 20001);
+                using EventLog evlog = new EventLog(log, cpt, src);
+                // Errors are written with the Error type, under the same event ID 20001 as normal
+                // runs.
+                evlog.WriteEntry("FATaskCon.exe 0001:" + e.Message, EventLogEntryType.Error, 20001);
 
                 //エラーが発生した時はタスクを実施しない
                 return;
