@@ -57,8 +57,9 @@ namespace FATaskCon
             string str = null;
             try
             {
-                // A missing key gives null; a value of another type makes the string cast throw.
-                RegistryKey reg = Registry.LocalMachine.OpenSubKey(rKeyName);
+                // A missing key gives null; a value of another type makes the string cast throw,
+                // and the key is closed on the way out all the same.
+                using RegistryKey reg = Registry.LocalMachine.OpenSubKey(rKeyName);
                 if (reg == null) return null;
                 str = (string)reg.GetValue(rGetValueName);
                 reg.Close();
@@ -85,7 +86,7 @@ namespace FATaskCon
                     return null;
                 }
 
-                RegistryKey reg = Registry.LocalMachine.OpenSubKey(KeyName);
+                using RegistryKey reg = Registry.LocalMachine.OpenSubKey(KeyName);
                 str = (string[])reg.GetValue(rGetValueName);
                 reg.Close();
                 return str;
@@ -101,6 +102,7 @@ namespace FATaskCon
             try
             {
                 RegistryKey reg = Registry.LocalMachine.OpenSubKey(KeyName, true);
+                if (reg == null) return false;
 
                 // When the value is missing the default 2 comes back as an Int32, so it falls
                 // through to the final return true.
@@ -113,7 +115,7 @@ namespace FATaskCon
                 if (RT.ToString() == "System.String")
                 {
                     RegistryKey reg2 = Registry.LocalMachine.OpenSubKey(KeyName, true);
-                    reg2.DeleteSubKey(rGetValueName,false);
+                    reg2.DeleteValue(rGetValueName,false);
                     reg2.Close();
 
                     string[] _str = new string[0];
@@ -142,6 +144,7 @@ namespace FATaskCon
             try
             {
                 RegistryKey reg = Registry.LocalMachine.OpenSubKey(KeyName, true);
+                if (reg == null) return false;
                 // DeleteValue without a flag throws if the value is missing, and the exception is
                 // passed on to the caller.
                 reg.DeleteValue(rGetValueName);

@@ -26,5 +26,13 @@ namespace FATask.Tests
             Assert.Equal("日本語のファイル名.txt", crypto.DecryptString(secret, "パスワード"));
             Assert.ThrowsAny<Exception>(() => crypto.DecryptString(secret, "違うパスワード"));
         }
+
+        [Fact]
+        public void AMultiStringValueUnderAMissingKeyIsNull()
+        {
+            var reg = new WinRegistry { KeyName = @"Software\FATask-missing-" + Guid.NewGuid().ToString("N") + @"\" };
+
+            Assert.Null(reg.GetRegistryEx("Folders"));
+        }
     }
 }
