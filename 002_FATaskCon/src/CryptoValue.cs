@@ -35,7 +35,7 @@ namespace FATaskCon
                     return "";
                 }
 
-                var aes = new RijndaelManaged();
+                using var aes = new RijndaelManaged();
 
                 // パスワードから共有鍵と初期化ベクトルを作成
                 byte[] key;
@@ -51,7 +51,7 @@ namespace FATaskCon
                 byte[] source = Encoding.UTF8.GetBytes(sourceString);
 
                 // 暗号化
-                ICryptoTransform encryptor = aes.CreateEncryptor();
+                using ICryptoTransform encryptor = aes.CreateEncryptor();
 
                 byte[] encryptBuff = encryptor.TransformFinalBlock(source, 0, source.Length);
                 string ret = Convert.ToBase64String(encryptBuff);
@@ -80,7 +80,7 @@ namespace FATaskCon
 
                 // Both the salt and the iteration count are fixed. Changing either one makes every
                 // string encrypted before the change impossible to decrypt.
-                var deriveBytes = new System.Security.Cryptography.Rfc2898DeriveBytes(password, salt);
+                using var deriveBytes = new System.Security.Cryptography.Rfc2898DeriveBytes(password, salt);
                 deriveBytes.IterationCount = 1000;
                 key = deriveBytes.GetBytes(keySize / 8);
                 // The IV is read after the key from the same stream. Swapping these two reads
@@ -110,7 +110,7 @@ namespace FATaskCon
                     return "";
                 }
 
-                var aes = new RijndaelManaged();
+                using var aes = new RijndaelManaged();
 
                 // パスワードから共有鍵と初期化ベクトルを作成
                 byte[] key;
@@ -129,7 +129,7 @@ namespace FATaskCon
                 // 文字列をバイト型配列にする
                 byte[] sourceBytes = Convert.FromBase64String(source);
 
-                ICryptoTransform decryptor = aes.CreateDecryptor();
+                using ICryptoTransform decryptor = aes.CreateDecryptor();
                 // A wrong password or damaged input normally throws here. The exception is
                 // rewrapped by the catch below.
                 byte[] decryptedData = decryptor.TransformFinalBlock(sourceBytes, 0, sourceBytes.Length);
