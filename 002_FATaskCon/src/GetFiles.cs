@@ -79,7 +79,7 @@ namespace FATaskCon
             // ファイル名初期化
             this.TextFileName = DateTime.Now.ToString("yyyyMMddHHmmss", OriginCulture);
             // The HTML setter runs while OutputDir is still empty, so any delete it does targets
-            // "\" plus the stamp and not the output folder.
+            // "\" plus the stamp and HTML_Ext, and not the output folder.
             this.HTMLFileName = DateTime.Now.ToString("yyyyMMddHHmmss", OriginCulture);
         }
 
