@@ -2897,14 +2897,13 @@ namespace FATask
                 filesRC.Execute();
 
                 labelProgress.Text = "終了しました。";
-                buttonExecute.Enabled = true;
-                buttonSet.Enabled = true;
-                buttonCancel.Enabled = true;
-                buttonApply.Enabled = true;
             }
             catch (System.Exception ex)
             {
                 MsgBox.Show(this, ex.Message);
+            }
+            finally
+            {
                 buttonExecute.Enabled = true;
                 buttonSet.Enabled = true;
                 buttonCancel.Enabled = true;
